@@ -65,9 +65,6 @@ public class ManagerLevel : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 	//Toggle
 	public void ChangePage1(bool isOn)
 	{
-		int OnOff = 1;
-		isOn = OnOff == 1 ? true : false;
-
 		if (isOn == true) {
 			targetHorizontalNormalizedPosition = pageArray [0];
 		}
@@ -75,9 +72,6 @@ public class ManagerLevel : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 		
 	public void ChangePage2(bool isOn)
 	{
-		int OnOff = 1;
-		isOn = OnOff == 1 ? true : false;
-
 		if (isOn == true) {
 			targetHorizontalNormalizedPosition = pageArray [1];
 		}
@@ -85,9 +79,6 @@ public class ManagerLevel : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 
 	public void ChangePage3(bool isOn)
 	{
-		int OnOff = 1;
-		isOn = OnOff == 1 ? true : false;
-
 		if (isOn == true) {
 			targetHorizontalNormalizedPosition = pageArray [2];
 		}

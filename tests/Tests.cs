@@ -59,6 +59,7 @@ public class Tests
 		Assert.Equal (0.5f, scene.scrollRect.horizontalNormalizedPosition);
 		scene.Drag (0.25f);
 		Assert.True (scene.pages [0].isOn);
+		scene.pages [1].isOn = false;
 		scene.Frame (1);
 		Assert.Equal (0, scene.scrollRect.horizontalNormalizedPosition);
 	}
