@@ -23,7 +23,7 @@ public class ManagerLevel : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 	}
 	
 	// Update is called once per frame
-	async void Update ()
+	void Update ()
 	{
 		// Easing runs only while not dragging, so it never fights the finger. Each frame closes
 		// deltaTime*5 of the gap, about 1/12 at 60 fps.
@@ -41,7 +41,7 @@ public class ManagerLevel : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 		isScrolling = true;
 	}
 
-	public async void OnEndDrag(PointerEventData eventData)
+	public void OnEndDrag(PointerEventData eventData)
 	{
 		isScrolling = false;
 		float posX = this.scrollRect.horizontalNormalizedPosition;
